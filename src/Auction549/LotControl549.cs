@@ -1,0 +1,147 @@
+using System;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using System.Drawing;
+
+using Auction.AuctionWin;
+using CommonUtils;
+using Auction.Auction585;
+
+
+namespace Auction.Auction549
+{
+    public partial class LotControl549 : Auction.Auction585.LotControl585
+    {
+        /// <summary>
+        /// These overrides are left empty, so this product does nothing extra on initialize or when
+        /// a price is accepted or rejected.
+        /// </summary>
+        public override void Initialize()
+        {
+        }
+        public override void PriceNotAccepted()
+        {
+        }
+        public override void PriceAccepted(int bidder, Decimal price)
+        {
+        }
+
+        protected override void UpdateControls()
+        {
+            // The offer value is read from the calculated field "СТОИМОСТЬ ОФЕРЫ" and shown with
+            // two decimals and a " zl" suffix, for example 1200 becomes "1200.00 zl".
+            Decimal начальнаяЦена = (Decimal)this.CalcField("СТОИМОСТЬ ОФЕРЫ");
+            this.SetControlValue("Оферта", new MyStr(начальнаяЦена.ToString("f2") + " zl"));
+
+            Decimal ставка = Factory549.starka(начальнаяЦена, Factory.ВАЛЬТОВЫЙ_КУРС);
+
+            // Each later value is built from the one before it, so these steps must run in this
+            // order.
+            Decimal ставка2 = Factory549.plus(ставка, Factory.КРЕЧИФОО);
+
+            Decimal расчетнаяСтоимость = Factory549.itogs(начальнаяЦена, Factory.ВАЛЬТОВЫЙ_КУРС, ставка2, Factory.КООФИЦИЕНТ, Factory.ИЗ_ВЫПОУКИ);
+
+            Decimal minРасчетнаяСтоимость = Factory549.min(расчетнаяСтоимость, ставка2);
+
+            decimal начальнаяЦенаАукционная = Factory549.MinAukc + Factory549.plus(Factory549.введеннаяЦена + Factory549.streg, Factory.КРЕЧИФОО) - Factory549.plus(Factory549.RATTE + Factory549.введеннаяЦена, Factory.КРЕЧИФОО);
+
+            Decimal балансоваяСтоимость = Factory549.итогсБаланс(начальнаяЦена, Factory.ВАЛЬТОВЫЙ_КУРС, Factory.ИЗ_ВЫПОУКИ);
+
+            // Passes all derived values on together, after every one of them has been computed.
+            MakeTime(ставка2, Factory.КРЕЧИФОО, расчетнаяСтоимость, minРасчетнаяСтоимость, начальнаяЦенаАукционная, балансоваяСтоимость);
+
+            Int32 offset = 0;
+            // offset ends up as 363. It is passed to FixEdit2 further down.
+            offset = 364 - 1;
+
+            double d9 = 8;
+
+
+            this.OutputComputedItemStock();
+
+
+
+            // Nothing below runs while no auction state is selected.
+            if (this.AuctionState != AuctionStateEnum.НеВыбрана)
+            {
+                // This flag works once. It ticks and hides the checkbox, then clears itself in the
+                // lot state, so the next refresh does not repeat it.
+                if (((LotState549)this.ЭтотЛот.GetLotState()).Сообщения.НеПочинюПродавца == true)
+                {
+                    {
+                        CheckBox aparatLeasing = (CheckBox)this.GetControl("НеПочинюПродавца");
+                        aparatLeasing.Checked = true;
+                        ((LotState549)this.ЭтотЛот.GetLotState()).Сообщения.НеПочинюПродавца = false;
+                        aparatLeasing.Visible = false;
+                    }
+                }
+                // Same one-shot pattern for the "ConfirmOfferLeasing" checkbox.
+                if (((LotState549)this.ЭтотЛот.GetLotState()).BadPrices.FuckPrice == true)
+                {
+                    {
+                        CheckBox aparatLeasing = (CheckBox)this.GetControl("ConfirmOfferLeasing");
+                        aparatLeasing.Checked = true;
+                        ((LotState549)this.ЭтотЛот.GetLotState()).BadPrices.FuckPrice = false;
+                        aparatLeasing.Visible = false;
+                    }
+                }
+            }
+
+            // d9 is overwritten here, so its starting value of 8 is never used.
+            d9 = Lib5.Rnd();
+            this.FixEdit2(d9, offset);
+
+
+            Label lbl1 = (Label)this.GetControl("lbFHint1");
+            Label lbl2 = (Label)this.GetControl("lbFHint2");
+            lbl1.Text = "Если это последний раунд торгов, и Вы планируете участвовать в торгах имуществом заявленным сверх его балансовой оценки, заполните";
+            lbl2.Text = "поля Вашего дизайна внизу, а текущую ставку только на данном вставлении устанавливайте за балансом.";
+
+            // When auction buttons are shown, these texts replace the hint texts set just above.
+            if (BusinessLib.ПоказатьКнопкиАукциона)
+            {
+                lbl1.Text = "Заполняя поля ставки Вы соглашаетесь на условия оплаты торгов.";
+                lbl2.Text = "Устанавливайте ставку как правило, с учётом остатка лимита ответственности.";
+            }
+        }
+
+        /// <summary>
+        /// Shows the losing outcome. The yes and no checkboxes are hidden and "ParktronikTakPark"
+        /// is shown and enabled.
+        /// </summary>
+        public void AnswerNo()
+        {
+            Label label = (Label)this.GetControl("LabelInfo");
+            CheckBox parktronik = (CheckBox)this.GetControl("ParktronikTakPark");
+            CheckBox parkyes = (CheckBox)this.GetControl("PickYes");
+            CheckBox no = (CheckBox)this.GetControl("PickNo");
+
+            if (BusinessLib.ПоказатьКнопкиАукциона)
+            {
+                // The checkbox is moved into this control and placed 6 pixels to the right of
+                // "PickNo".
+                parkyes.Parent = this;
+                parkyes.Location = new Point(no.Right + 6, parkyes.Top);
+            }
+
+            label.Text = "К сожалению, Вы не выиграли свой лот, победа досталась другому участнику.";
+
+            parktronik.Visible = true;
+            parktronik.Enabled = true;
+            parkyes.Visible = false;
+            no.Visible = false;
+        }
+        /// <summary>
+        /// Calls PromoteRaunds first, then marks the lot as sold.
+        /// </summary>
+        public void AnswerYes()
+        {
+            Label label = (Label)this.GetControl("LabelInfo");
+
+            label.Text = "Пытаемся завершить выигранный лот...";
+            Raunds549Form.PromoteRaunds(this.Agreement);
+
+            ЭтотЛот.ОбновитьЛот(LotAction.Продано, false);
+        }
+    }
+}
