@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using CommonUtils;
+using Auction.AuctionWin;
 
 namespace Auction
 {

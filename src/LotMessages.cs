@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Auction.AuctionWin;
+
 namespace Auction
 {
     /// <summary>
@@ -8,6 +11,17 @@ namespace Auction
         protected LotAction _action;
         protected Lot _lot;
         protected int _firstBidder;
+
+        public List<string> Subtitles = new List<string>();
+        public List<string> ShortMessages = new List<string>();
+
+        /// <summary>
+        /// The text of this message set's ToString switch.
+        /// </summary>
+        public string Message
+        {
+            get { return ToString(); }
+        }
 
         /// <summary>
         /// firstBidder is only stored here for subclasses to use in their wording.

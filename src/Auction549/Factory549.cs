@@ -23,6 +23,11 @@ namespace Auction.Auction549
         public static string minPriceToolTip = "Минимальная цена является ЦЕЛЬЮ торга. Советуем вносить минимальную цену в графу с названием \"начальная цена\"\r\n\r\nПри случае выкупа лота минимальной ценой лизингодатель может называть сумму условной оценки имущества. При этом необходимо отразить в графах настоящего документа оставшиеся арендные платежи и срок аренды соответствующий торгуемому объекту. Сумма арендных платежей плюс сумма условной оценки новой - нам";
         public static string startPriceToolTip = "Первоначальная цена дальше будет возрастать при предложении цены каждого участника за данный объект";
 
+        public static decimal MinAukc = 0m;
+        public static decimal введеннаяЦена = 0m;
+        public static decimal streg = 0m;
+        public static decimal RATTE = 0m;
+
 
         /// <summary>
         /// The identifier changes with the license suffix, so a change to AuctionVersion.SLicense
@@ -230,6 +235,28 @@ namespace Auction.Auction549
         public override LotState GetLotState(Lot lot)
         {
             return new LotState549(lot);
+        }
+
+        // Лизинговая арифметика
+        public static decimal starka(decimal price, decimal rate)
+        {
+            return price * rate;
+        }
+        public static decimal plus(decimal value, decimal percent)
+        {
+            return value + value * percent / 100;
+        }
+        public static decimal itogs(decimal price, decimal rate, decimal stavka, decimal coefficient, decimal buyout)
+        {
+            return (price * rate + stavka) * coefficient - buyout;
+        }
+        public static decimal min(decimal a, decimal b)
+        {
+            return Math.Min(a, b);
+        }
+        public static decimal итогсБаланс(decimal price, decimal rate, decimal buyout)
+        {
+            return price * rate - buyout;
         }
     }
 }

@@ -77,6 +77,7 @@ namespace Auction.AuctionWin
         /// <summary>
         /// disableSubtitles lets the caller open the bidding form without subtitle output.
         /// </summary>
+        public abstract Lot GetLot(AuctionData data, AuctionData.LotRow lotRow);   // лот строки данных аукциона
         public abstract TorgForm GetTorgForm(Lot lot, bool disableSubtitles);   // форма Торги
         public abstract LotControl GetLotControl(Lot lot);                  // получение юзеркнтрол
 

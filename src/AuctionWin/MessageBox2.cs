@@ -24,12 +24,26 @@ namespace Auction.AuctionWin
         private MessageBox2()
             : base()
         {
+            InitializeComponent();
+        }
+
+        private DialogResult ShowBox(string text, string caption, int defaultButton)
+        {
+            this.text.Text = text;
+            this.Text = caption;
+            this.Shown += delegate { SetFocusButton(this, defaultButton); };
+            return ShowDialog();
         }
 
         // 3 кнопки
         public static DialogResult ShowYesCancelIgnore(string text, string caption, int defaultButton)
         {
             DialogResult result = DialogResult.None;
+            using (MessageBox2 box = new MessageBox2())
+            {
+                box.btNo.Visible = false;
+                result = box.ShowBox(text, caption, defaultButton);
+            }
             return result;
         }
 
@@ -37,6 +51,10 @@ namespace Auction.AuctionWin
         public static DialogResult ShowYesNoCancelIgnore(string text, string caption, int defaultButton)
         {
             DialogResult result = DialogResult.None;
+            using (MessageBox2 box = new MessageBox2())
+            {
+                result = box.ShowBox(text, caption, defaultButton);
+            }
             return result;
         }
 
@@ -44,6 +62,12 @@ namespace Auction.AuctionWin
         public static DialogResult ShowYesRetryCancelIgnore(string text, string caption, int defaultButton)
         {
             DialogResult result = DialogResult.None;
+            using (MessageBox2 box = new MessageBox2())
+            {
+                box.btNo.Text = "Повтор";
+                box.btNo.DialogResult = DialogResult.Retry;
+                result = box.ShowBox(text, caption, defaultButton);
+            }
             return result;
         }
 
@@ -52,10 +76,20 @@ namespace Auction.AuctionWin
         /// </summary>
         private static void SetFocusButton(MessageBox2 messageBox, int buttonNumber)
         {
+            int n = 0;
+            foreach (Button button in messageBox.panel2.Controls)
+            {
+                if (button.Visible && ++n == buttonNumber) button.Focus();
+            }
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #region Designer generated code
@@ -66,7 +100,72 @@ namespace Auction.AuctionWin
         /// </summary>
         private void InitializeComponent()
         {
-
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.text = new System.Windows.Forms.Label();
+            this.panel2 = new System.Windows.Forms.FlowLayoutPanel();
+            this.btYes = new System.Windows.Forms.Button();
+            this.btNo = new System.Windows.Forms.Button();
+            this.btCancel = new System.Windows.Forms.Button();
+            this.btIgnore = new System.Windows.Forms.Button();
+            this.panel1.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.text);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel1.Padding = new System.Windows.Forms.Padding(12);
+            // 
+            // text
+            // 
+            this.text.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.text.Name = "text";
+            // 
+            // panel2
+            // 
+            this.panel2.Controls.AddRange(new System.Windows.Forms.Control[] { this.btYes, this.btNo, this.btCancel, this.btIgnore });
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel2.Height = 40;
+            // 
+            // btYes
+            // 
+            this.btYes.DialogResult = System.Windows.Forms.DialogResult.Yes;
+            this.btYes.Name = "btYes";
+            this.btYes.Text = "Да";
+            // 
+            // btNo
+            // 
+            this.btNo.DialogResult = System.Windows.Forms.DialogResult.No;
+            this.btNo.Name = "btNo";
+            this.btNo.Text = "Нет";
+            // 
+            // btCancel
+            // 
+            this.btCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btCancel.Name = "btCancel";
+            this.btCancel.Text = "Отмена";
+            // 
+            // btIgnore
+            // 
+            this.btIgnore.DialogResult = System.Windows.Forms.DialogResult.Ignore;
+            this.btIgnore.Name = "btIgnore";
+            this.btIgnore.Text = "Пропустить";
+            // 
+            // MessageBox2
+            // 
+            this.CancelButton = this.btCancel;
+            this.ClientSize = new System.Drawing.Size(360, 140);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panel2);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.panel1.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         #endregion

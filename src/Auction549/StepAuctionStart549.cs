@@ -1,0 +1,11 @@
+using Auction.AuctionWin;
+
+namespace Auction.Auction549
+{
+    public class StepAuctionStart549 : StepAuctionStart
+    {
+        public StepAuctionStart549()
+        {
+        }
+    }
+}

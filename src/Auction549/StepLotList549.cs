@@ -1,0 +1,11 @@
+using Auction.AuctionWin;
+
+namespace Auction.Auction549
+{
+    public class StepLotList549 : StepLotList
+    {
+        public StepLotList549()
+        {
+        }
+    }
+}
