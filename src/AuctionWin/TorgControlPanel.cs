@@ -42,6 +42,7 @@ namespace Auction.AuctionWin
                 grid.Dock = DockStyle.Fill;
                 grid.SelectedObject = lot.GetLotState();
                 dialog.Text = "Подробное состояние лота";
+                dialog.ClientSize = new System.Drawing.Size(420, 320);
                 dialog.Controls.Add(grid);
                 dialog.ShowDialog(this);
             }
