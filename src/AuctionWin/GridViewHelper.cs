@@ -18,7 +18,7 @@ namespace Auction.AuctionWin
             if (MessageBox.Show(Resources.StepLotList_dataGridView1_CellContentClick_Delete_Lot, Resources.APP_TITLE,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                grid.Rows.RemoveAt(e.RowIndex);
+                ((BindingSource)grid.DataSource).RemoveAt(e.RowIndex);
             }
         }
 
