@@ -7,22 +7,17 @@ namespace Auction.AuctionWin
     /// </summary>
     public class TorgForm : Form
     {
-        protected readonly Lot lot;
-        protected readonly TorgView view;
-        protected readonly LotControl control;
-        protected readonly TorgControlPanel panel;
         private readonly Label lbSubtitle = new Label();
         private readonly Label lbLogo = new Label();
 
         public TorgForm(Lot lot, bool disableSubtitles)
         {
-            this.lot = lot;
             Text = Factory.Current.НазваниеПрограммы() + " - " + lot.lot;
-            view = new TorgView();
+            TorgView view = new TorgView();
             view.Dock = DockStyle.Fill;
-            control = Factory.Current.GetLotControl(lot);
+            LotControl control = Factory.Current.GetLotControl(lot);
             control.Dock = DockStyle.Right;
-            panel = Factory.Current.GetTorgControlPanel(view, control);
+            TorgControlPanel panel = Factory.Current.GetTorgControlPanel(view, control);
             panel.Dock = DockStyle.Bottom;
             lbSubtitle.Name = "lbSubtitle";
             lbSubtitle.Dock = DockStyle.Bottom;
