@@ -204,8 +204,8 @@ namespace Auction
                         SetCurrentPrice(_lot.Price, -1);
                         SetStepN(_lot.StepN);
 
-                        // Needs at least one bidder; an empty Bidders list throws here.
-                        SetFirstPlaceBidder(_lot.Bidders[0]);
+                        // A lot with no bidders has no first place to show.
+                        if (_lot.Bidders.Count > 0) SetFirstPlaceBidder(_lot.Bidders[0]);
 
                         break;
 

@@ -45,6 +45,13 @@ namespace Auction.Tests
                 Assert.Equal("Аукцион продолжен с того же места.", log.Items[0]);
                 Assert.Equal(2, ((ListBox)form.Controls.Find("lbBidders", true)[0]).Items.Count);
             }
+            // A lot entered with no bidders starts too, with no first place.
+            using (TorgForm form = Window(Helpers.NewLot(0)))
+            {
+                FindButton(form, "Начать торги").PerformClick();
+                Assert.Equal("1200.00", Helpers.Text(form, "lbCurrentPrice"));
+                Assert.Equal("", Helpers.Text(form, "lbFirstPlaceBidder"));
+            }
         }
 
         [Fact]
