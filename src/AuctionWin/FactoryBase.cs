@@ -74,10 +74,11 @@ namespace Auction.AuctionWin
         /// </summary>
         public abstract LotMessages GetShortMessages(LotAction action, Lot lot, int firstBidder);  // Короткие подстроки
 
+        public abstract Lot GetLot(AuctionData data, AuctionData.LotRow lotRow);   // лот строки данных аукциона
+
         /// <summary>
         /// disableSubtitles lets the caller open the bidding form without subtitle output.
         /// </summary>
-        public abstract Lot GetLot(AuctionData data, AuctionData.LotRow lotRow);   // лот строки данных аукциона
         public abstract TorgForm GetTorgForm(Lot lot, bool disableSubtitles);   // форма Торги
         public abstract LotControl GetLotControl(Lot lot);                  // получение юзеркнтрол
 

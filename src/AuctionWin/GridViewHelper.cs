@@ -49,10 +49,10 @@ namespace Auction.AuctionWin
         /// <summary>
         /// Private handler for grid data errors; only this class can attach it.
         /// </summary>
-        private static void DataError(object c, DataGridViewDataErrorEventArgs d)
+        private static void DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            ((DataGridView)c).Rows[d.RowIndex].ErrorText = d.Exception.Message;
-            d.ThrowException = false;
+            ((DataGridView)sender).Rows[e.RowIndex].ErrorText = e.Exception.Message;
+            e.ThrowException = false;
         }
     }
 }
