@@ -146,37 +146,37 @@ namespace Auction.Auction549
         /// </summary>
         public override LotMessages GetSubtitles(LotAction action, Lot lot, int firstBidder)
         {
-            LotMessages аа = new LotMessages124();
+            LotMessages messages = new LotMessages124();
 
             switch (action)
             {
                 case LotAction.ЛотОбъявлен:
-                    аа.Subtitles.Add("Торги по данному лоту начались.");
+                    messages.Subtitles.Add("Торги по данному лоту начались.");
                     break;
 
                 case LotAction.Раунд1Завершен:
                     // lot.RoundNumber is read when the message is built, so it already holds the
                     // round that has just started.
-                    аа.Subtitles.Add("Продавец не принял ставку. Начался раунд " + lot.RoundNumber);
+                    messages.Subtitles.Add("Продавец не принял ставку. Начался раунд " + lot.RoundNumber);
                     break;
 
                 case LotAction.Раунд2Завершен:
-                    аа.Subtitles.Add("Продавец задумался. Начался раунд " + lot.RoundNumber);
+                    messages.Subtitles.Add("Продавец задумался. Начался раунд " + lot.RoundNumber);
                     break;
 
                 case LotAction.МногоПокупателей:
-                    аа.Subtitles.Add("Иностранный продавец запутался. Начался раунд " + lot.RoundNumber);
+                    messages.Subtitles.Add("Иностранный продавец запутался. Начался раунд " + lot.RoundNumber);
                     break;
 
                 case LotAction.Продано:
                     // The price is shown with two decimal places ("f2"), for example 1500 becomes
                     // "1500.00".
-                    аа.Subtitles.Add("Объект " + lot.lot + " продан " + lot.Price.ToString("f2") + " раз!");
+                    messages.Subtitles.Add("Объект " + lot.lot + " продан " + lot.Price.ToString("f2") + " раз!");
                     break;
             }
 
-            аа.ShortMessages.Add(lot.lot);
-            return аа;
+            messages.ShortMessages.Add(lot.lot);
+            return messages;
         }
         /// <summary>
         /// Each listed action sets one ShortMessage. For any other action ShortMessage keeps the
@@ -184,32 +184,32 @@ namespace Auction.Auction549
         /// </summary>
         public override LotMessages GetShortMessages(LotAction action, Lot lot, int firstBidder)
         {
-            LotMessages114 аа = new LotMessages114();
+            LotMessages114 messages = new LotMessages114();
 
             switch (action)
             {
                 case LotAction.ЛотОбъявлен:
-                    аа.ShortMessage = lot.lot + " - выставлен на торги";
+                    messages.ShortMessage = lot.lot + " - выставлен на торги";
                     break;
 
                 case LotAction.Раунд1Завершен:
-                    аа.ShortMessage = "сделка не состоялась";
+                    messages.ShortMessage = "сделка не состоялась";
                     break;
 
                 case LotAction.Раунд2Завершен:
-                    аа.ShortMessage = "сделка не состоялась по объекту " + lot.lot;
+                    messages.ShortMessage = "сделка не состоялась по объекту " + lot.lot;
                     break;
 
                 case LotAction.МногоПокупателей:
-                    аа.ShortMessage = lot.lot + " - сделка не состоялась";
+                    messages.ShortMessage = lot.lot + " - сделка не состоялась";
                     break;
 
                 case LotAction.Продано:
-                    аа.ShortMessage = lot.lot + " - сделка состоялась";
+                    messages.ShortMessage = lot.lot + " - сделка состоялась";
                     break;
             }
 
-            return аа;
+            return messages;
         }
         public override Lot GetLot(AuctionData data, AuctionData.LotRow lotRow)
         {
