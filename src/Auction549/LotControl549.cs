@@ -33,22 +33,22 @@ namespace Auction.Auction549
             Decimal начальнаяЦена = (Decimal)this.CalcField("СТОИМОСТЬ ОФЕРЫ");
             this.SetControlValue("Оферта", new MyStr(начальнаяЦена.ToString("f2") + " zl"));
 
-            Decimal ставка = Factory549.starka(начальнаяЦена, Factory.ВАЛЬТОВЫЙ_КУРС);
+            Decimal ставка = Factory549.starka(начальнаяЦена, Factory.ВАЛЮТНЫЙ_КУРС);
 
             // Each later value is built from the one before it, so these steps must run in this
             // order.
-            Decimal ставка2 = Factory549.plus(ставка, Factory.КРЕЧИФОО);
+            Decimal ставка2 = Factory549.plus(ставка, Factory.ПРОЦЕНТ);
 
-            Decimal расчетнаяСтоимость = Factory549.itogs(начальнаяЦена, Factory.ВАЛЬТОВЫЙ_КУРС, ставка2, Factory.КООФИЦИЕНТ, Factory.ИЗ_ВЫПОУКИ);
+            Decimal расчетнаяСтоимость = Factory549.itogs(начальнаяЦена, Factory.ВАЛЮТНЫЙ_КУРС, ставка2, Factory.КОЭФФИЦИЕНТ, Factory.ВЫКУП);
 
             Decimal minРасчетнаяСтоимость = Factory549.min(расчетнаяСтоимость, ставка2);
 
-            decimal начальнаяЦенаАукционная = Factory549.MinAukc + Factory549.plus(Factory549.введеннаяЦена + Factory549.streg, Factory.КРЕЧИФОО) - Factory549.plus(Factory549.RATTE + Factory549.введеннаяЦена, Factory.КРЕЧИФОО);
+            decimal начальнаяЦенаАукционная = Factory549.MinAukc + Factory549.plus(Factory549.введеннаяЦена + Factory549.streg, Factory.ПРОЦЕНТ) - Factory549.plus(Factory549.RATTE + Factory549.введеннаяЦена, Factory.ПРОЦЕНТ);
 
-            Decimal балансоваяСтоимость = Factory549.итогсБаланс(начальнаяЦена, Factory.ВАЛЬТОВЫЙ_КУРС, Factory.ИЗ_ВЫПОУКИ);
+            Decimal балансоваяСтоимость = Factory549.итогсБаланс(начальнаяЦена, Factory.ВАЛЮТНЫЙ_КУРС, Factory.ВЫКУП);
 
             // Passes all derived values on together, after every one of them has been computed.
-            MakeTime(ставка2, Factory.КРЕЧИФОО, расчетнаяСтоимость, minРасчетнаяСтоимость, начальнаяЦенаАукционная, балансоваяСтоимость);
+            MakeTime(ставка2, Factory.ПРОЦЕНТ, расчетнаяСтоимость, minРасчетнаяСтоимость, начальнаяЦенаАукционная, балансоваяСтоимость);
 
             Int32 offset = 0;
             // offset ends up as 363. It is passed to FixEdit2 further down.

@@ -7,9 +7,9 @@ namespace Auction.AuctionWin
     {
         public static FactoryBase Current;
 
-        public static decimal ВАЛЬТОВЫЙ_КУРС = 1m;     // курс валюты
-        public static decimal КРЕЧИФОО = 10m;          // процент
-        public static decimal КООФИЦИЕНТ = 1m;         // коэффициент
-        public static decimal ИЗ_ВЫПОУКИ = 0m;         // выкуп
+        public static decimal ВАЛЮТНЫЙ_КУРС = 1m;
+        public static decimal ПРОЦЕНТ = 10m;
+        public static decimal КОЭФФИЦИЕНТ = 1m;
+        public static decimal ВЫКУП = 0m;
     }
 }
