@@ -50,12 +50,7 @@ namespace Auction.Auction549
             // Passes all derived values on together, after every one of them has been computed.
             MakeTime(ставка2, Factory.ПРОЦЕНТ, расчетнаяСтоимость, minРасчетнаяСтоимость, начальнаяЦенаАукционная, балансоваяСтоимость);
 
-            Int32 offset = 0;
-            // offset ends up as 363. It is passed to FixEdit2 further down.
-            offset = 364 - 1;
-
-            double d9 = 8;
-
+            Int32 offset = 363;
 
             this.OutputComputedItemStock();
 
@@ -66,30 +61,24 @@ namespace Auction.Auction549
             {
                 // This flag works once. It ticks and hides the checkbox, then clears itself in the
                 // lot state, so the next refresh does not repeat it.
-                if (((LotState549)this.ЭтотЛот.GetLotState()).Сообщения.НеПочинюПродавца == true)
+                if (((LotState549)this.ЭтотЛот.GetLotState()).Сообщения.НеПочинюПродавца)
                 {
-                    {
-                        CheckBox aparatLeasing = (CheckBox)this.GetControl("НеПочинюПродавца");
-                        aparatLeasing.Checked = true;
-                        ((LotState549)this.ЭтотЛот.GetLotState()).Сообщения.НеПочинюПродавца = false;
-                        aparatLeasing.Visible = false;
-                    }
+                    CheckBox checkBox = (CheckBox)this.GetControl("НеПочинюПродавца");
+                    checkBox.Checked = true;
+                    ((LotState549)this.ЭтотЛот.GetLotState()).Сообщения.НеПочинюПродавца = false;
+                    checkBox.Visible = false;
                 }
                 // Same one-shot pattern for the "ConfirmOfferLeasing" checkbox.
-                if (((LotState549)this.ЭтотЛот.GetLotState()).BadPrices.FuckPrice == true)
+                if (((LotState549)this.ЭтотЛот.GetLotState()).BadPrices.FuckPrice)
                 {
-                    {
-                        CheckBox aparatLeasing = (CheckBox)this.GetControl("ConfirmOfferLeasing");
-                        aparatLeasing.Checked = true;
-                        ((LotState549)this.ЭтотЛот.GetLotState()).BadPrices.FuckPrice = false;
-                        aparatLeasing.Visible = false;
-                    }
+                    CheckBox checkBox = (CheckBox)this.GetControl("ConfirmOfferLeasing");
+                    checkBox.Checked = true;
+                    ((LotState549)this.ЭтотЛот.GetLotState()).BadPrices.FuckPrice = false;
+                    checkBox.Visible = false;
                 }
             }
 
-            // d9 is overwritten here, so its starting value of 8 is never used.
-            d9 = Lib5.Rnd();
-            this.FixEdit2(d9, offset);
+            this.FixEdit2(Lib5.Rnd(), offset);
 
 
             Label lbl1 = (Label)this.GetControl("lbFHint1");
@@ -113,23 +102,23 @@ namespace Auction.Auction549
         {
             Label label = (Label)this.GetControl("LabelInfo");
             CheckBox parktronik = (CheckBox)this.GetControl("ParktronikTakPark");
-            CheckBox parkyes = (CheckBox)this.GetControl("PickYes");
-            CheckBox no = (CheckBox)this.GetControl("PickNo");
+            CheckBox pickYes = (CheckBox)this.GetControl("PickYes");
+            CheckBox pickNo = (CheckBox)this.GetControl("PickNo");
 
             if (BusinessLib.ПоказатьКнопкиАукциона)
             {
                 // The checkbox is moved into this control and placed 6 pixels to the right of
                 // "PickNo".
-                parkyes.Parent = this;
-                parkyes.Location = new Point(no.Right + 6, parkyes.Top);
+                pickYes.Parent = this;
+                pickYes.Location = new Point(pickNo.Right + 6, pickYes.Top);
             }
 
             label.Text = "К сожалению, Вы не выиграли свой лот, победа досталась другому участнику.";
 
             parktronik.Visible = true;
             parktronik.Enabled = true;
-            parkyes.Visible = false;
-            no.Visible = false;
+            pickYes.Visible = false;
+            pickNo.Visible = false;
         }
         /// <summary>
         /// Calls PromoteRaunds first, then marks the lot as sold.
