@@ -154,7 +154,7 @@ namespace Auction
 
 
                     case LotAction.SetPrice:
-                        SetCurrentPrice(la.Lot.Price, la.Lot.StepN); ;
+                        SetCurrentPrice(la.Lot.Price, la.Lot.StepN);
                         break;
 
                     case LotAction.Setup:
